@@ -92,12 +92,13 @@ namespace app_812_csharp
         } 
         public Form1()
         {   
+            // Under Mono the form is auto-scaled, and so resized, inside InitializeComponent.
+            panels = new List<Panel>();
             InitializeComponent();
             labelNative.Hide();
             top_origin = this.Top;
             left_origin = this.Left;
             bZoomMode = false;
-            panels = new List<Panel>();
             picBox = new PictureBox[8];
             deviceMenu = new List<ToolStripMenuItem>();
             selected = new List<Panel>();
@@ -1084,12 +1085,12 @@ namespace app_812_csharp
                 Mid812Api.GetFixedStandard(ref fstandard, devid);
                 if (fstandard != 0)
                 {
-                    if (fstandard == (int)Mid812Api.MID812_VIDSYS.MID812_VIDSYS_NTSC)
+                    if (fstandard == Mid812Api.MID812_FIXEDSTANDARD_NTSC)
                     {
                         Mid812Api.SetVidSys(Mid812Api.MID812_VIDSYS.MID812_VIDSYS_NTSC, devid, k);
                         chan[k].bPAL = false;
                     }
-                    else if (fstandard == (int)Mid812Api.MID812_VIDSYS.MID812_VIDSYS_PAL)
+                    else if (fstandard == Mid812Api.MID812_FIXEDSTANDARD_PAL)
                     {
                         Mid812Api.SetVidSys(Mid812Api.MID812_VIDSYS.MID812_VIDSYS_PAL, devid, k);
                         chan[k].bPAL = true;
@@ -1531,6 +1532,7 @@ namespace app_812_csharp
             Settings s = new Settings(chan);
             int i;
             s.Text = "Global Channel Settings";
+            s.devid = devid;
             for (i = 0; i < 8; i++)
                 Mid812Api.StopStream(devid, i);
             s.TimerOff();
