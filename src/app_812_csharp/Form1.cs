@@ -195,7 +195,7 @@ namespace app_812_csharp
         {
             Color c = Color.Black;
             bool highlight = false;
-            Rectangle r = panel1.ClientRectangle;
+            Rectangle r = ((Panel)sender).ClientRectangle;
 
             foreach (Panel p in selected)
             {

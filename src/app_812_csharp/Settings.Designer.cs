@@ -336,17 +336,17 @@ namespace app_812_csharp
             // 
             // radioSnapJpg
             // 
-            this.radioSnapJpg.AutoSize = true;
             this.radioSnapJpg.Location = new System.Drawing.Point(10, 45);
             this.radioSnapJpg.Name = "radioSnapJpg";
+            this.radioSnapJpg.Size = new System.Drawing.Size(60, 20);
             this.radioSnapJpg.Text = "JPEG";
             this.radioSnapJpg.CheckedChanged += new System.EventHandler(this.settingChanged);
             // 
             // radioSnapBmp
             // 
-            this.radioSnapBmp.AutoSize = true;
             this.radioSnapBmp.Location = new System.Drawing.Point(80, 45);
             this.radioSnapBmp.Name = "radioSnapBmp";
+            this.radioSnapBmp.Size = new System.Drawing.Size(60, 20);
             this.radioSnapBmp.Text = "BMP";
             this.radioSnapBmp.CheckedChanged += new System.EventHandler(this.settingChanged);
             // 
