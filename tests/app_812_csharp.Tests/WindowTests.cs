@@ -34,9 +34,9 @@ namespace app_812_csharp.Tests
         [Fact]
         public void AdvancedSettings_FixedStandardAppliesWhenTheBoardIsSetUp()
         {
-            try
+            using (App app = new App(2))
             {
-                using (App app = new App(2))
+                try
                 {
                     app.Click("device2ToolStripMenuItem");
                     app.Click("advancedSettingsToolStripMenuItem");
@@ -56,10 +56,11 @@ namespace app_812_csharp.Tests
                     Assert.True(app.Form.chan.All(c => c.bPAL));
                     Assert.Equal((int)Mid812Api.MID812_RES.MID812_RES_CIF, app.Form.chan[5].vsize);
                 }
-            }
-            finally
-            {
-                Mid812Api.SetFixedStandard(Mid812Api.MID812_FIXEDSTANDARD_NONE, 1);
+                finally
+                {
+                    // The board keeps its fixed standard; it is set back while the board is open.
+                    Assert.Equal(0, Mid812Api.SetFixedStandard(Mid812Api.MID812_FIXEDSTANDARD_NONE, 1));
+                }
             }
         }
 
