@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -186,6 +185,26 @@ namespace app_812_csharp.Tests
         public static object Raise(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// The user's hand on a dialog's controls.
+        /// </summary>
+        public static void Check(Form f, string name)
+        {
+            Raise(Named<ButtonBase>(f, name), "OnClick", EventArgs.Empty);
+        }
+
+        public static void Click(Form f, string name)
+        {
+            Named<Button>(f, name).PerformClick();
+        }
+
+        public static void Slide(Form f, string name, int value)
+        {
+            TrackBar t = Named<TrackBar>(f, name);
+            t.Value = value;
+            Raise(t, "OnScroll", EventArgs.Empty);
         }
 
         /// <summary>

@@ -123,7 +123,7 @@ namespace app_812_csharp.Tests
                 string bmp = Path.Combine(App.Dir, "snap.bmp"), jpg = Path.Combine(App.Dir, "snap.jpg");
                 File.Delete(bmp);
                 File.Delete(jpg);
-                app.Click(0, "settingsToolStripMenuItem1", f => { Check(f, "chkSnapshot"); Click(f, "btnOK"); });
+                app.Click(0, "settingsToolStripMenuItem1", f => { App.Check(f, "chkSnapshot"); App.Click(f, "btnOK"); });
                 app.Click(0, "previewStart");
                 Assert.True(app.Menu(0, "snapshotTake").Enabled);
                 app.Click(0, "snapshotTake", null, bmp);
@@ -131,7 +131,7 @@ namespace app_812_csharp.Tests
                     Assert.Equal(new Size(720, 480), i.Size);
 
                 app.Click(0, "previewStart");
-                app.Click(0, "settingsToolStripMenuItem1", f => { Check(f, "radioSnapJpg"); Check(f, "radioSIF"); Click(f, "btnOK"); });
+                app.Click(0, "settingsToolStripMenuItem1", f => { App.Check(f, "radioSnapJpg"); App.Check(f, "radioSIF"); App.Click(f, "btnOK"); });
                 app.Click(0, "previewStart");
                 app.Click(0, "snapshotTake", null, jpg);
                 Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(jpg).Take(2));
@@ -147,12 +147,12 @@ namespace app_812_csharp.Tests
             {
                 app.Click(2, "settingsToolStripMenuItem1", f =>
                 {
-                    Slide(f, "trkBrightness", 40);
+                    App.Slide(f, "trkBrightness", 40);
                     Assert.Equal(40, App.Level(Mid812Api.MID812_LEVELS.MID812_LEVEL_BRIGHTNESS, 0, 2));
-                    Check(f, "radPAL");
-                    Check(f, "radioCIF");
-                    Click(f, "btnApply");
-                    Click(f, "btnCancel");
+                    App.Check(f, "radPAL");
+                    App.Check(f, "radioCIF");
+                    App.Click(f, "btnApply");
+                    App.Click(f, "btnCancel");
                 });
                 Mid812Api.MID812_VIDSYS sys = 0;
                 Mid812Api.MID812_RES res = 0;
@@ -167,11 +167,11 @@ namespace app_812_csharp.Tests
                 app.Click(2, "settingsToolStripMenuItem1", f =>
                 {
                     Assert.Equal("Video: PAL signal", App.Named<Label>(f, "lblVidStatus").Text);
-                    Check(f, "radNTSC");
+                    App.Check(f, "radNTSC");
                     Assert.True(App.Named<RadioButton>(f, "radioSIF").Checked);
                     Assert.False(App.Named<RadioButton>(f, "radioCIF").Enabled);
-                    Slide(f, "trkContrast", 50);
-                    Click(f, "btnCancel");
+                    App.Slide(f, "trkContrast", 50);
+                    App.Click(f, "btnCancel");
                 });
                 Assert.Equal(before, app.Form.chan);
             }
@@ -186,8 +186,8 @@ namespace app_812_csharp.Tests
                 app.Click("channelSettingsToolStripMenuItem", f =>
                 {
                     Assert.True(App.Named<CheckBox>(f, "chkAllChannels").Checked);
-                    Slide(f, "trkHue", 20);
-                    Click(f, "btnOK");
+                    App.Slide(f, "trkHue", 20);
+                    App.Click(f, "btnOK");
                 });
                 for (int ch = 0; ch < 8; ch++)
                 {
@@ -196,26 +196,6 @@ namespace app_812_csharp.Tests
                     Assert.Equal(20, app.Form.chan[ch].hue);
                 }
             }
-        }
-
-        /// <summary>
-        /// The user's hand on a dialog's controls.
-        /// </summary>
-        public static void Check(Form f, string name)
-        {
-            App.Raise(App.Named<ButtonBase>(f, name), "OnClick", EventArgs.Empty);
-        }
-
-        public static void Click(Form f, string name)
-        {
-            App.Named<Button>(f, name).PerformClick();
-        }
-
-        public static void Slide(Form f, string name, int value)
-        {
-            TrackBar t = App.Named<TrackBar>(f, name);
-            t.Value = value;
-            App.Raise(t, "OnScroll", EventArgs.Empty);
         }
     }
 }

@@ -142,7 +142,7 @@ namespace app_812_csharp.Tests
         public void DefaultSettings_SavedAtCloseAppliedAtNextStart()
         {
             using (App app = new App())
-                app.Click(1, "settingsToolStripMenuItem1", f => { ChannelTests.Slide(f, "trkBrightness", 40); ChannelTests.Click(f, "btnOK"); });
+                app.Click(1, "settingsToolStripMenuItem1", f => { App.Slide(f, "trkBrightness", 40); App.Click(f, "btnOK"); });
             Assert.True(File.Exists(App.DefaultsFile));
             using (App app = new App(1, true))
             {

@@ -19,8 +19,8 @@ namespace app_812_csharp.Tests
                 using (App app = new App())
                 {
                     PopupHint hint = App.Window<PopupHint>();
-                    ChannelTests.Check(hint, "chkDontShow");
-                    ChannelTests.Click(hint, "btnOK");
+                    App.Check(hint, "chkDontShow");
+                    App.Click(hint, "btnOK");
                 }
                 using (App app = new App())
                     Assert.Empty(Application.OpenForms.OfType<PopupHint>());
@@ -42,8 +42,8 @@ namespace app_812_csharp.Tests
                     app.Click("advancedSettingsToolStripMenuItem");
                     AdvancedSettings a = App.Window<AdvancedSettings>();
                     Assert.True(App.Named<RadioButton>(a, "radNone").Checked);
-                    ChannelTests.Check(a, "radPAL");
-                    ChannelTests.Click(a, "btnOK");
+                    App.Check(a, "radPAL");
+                    App.Click(a, "btnOK");
                     int ifixed = 0;
                     Mid812Api.GetFixedStandard(ref ifixed, 1);
                     Assert.Equal(Mid812Api.MID812_FIXEDSTANDARD_PAL, ifixed);
@@ -88,7 +88,7 @@ namespace app_812_csharp.Tests
                 app.Click("aboutToolStripMenuItem", f =>
                 {
                     version = App.Named<Label>(f, "labelVersion").Text;
-                    ChannelTests.Click(f, "okButton");
+                    App.Click(f, "okButton");
                 });
                 Assert.Equal("Version " + typeof(Form1).Assembly.GetName().Version, version);
             }
@@ -104,13 +104,13 @@ namespace app_812_csharp.Tests
                 {
                     App.Named<TextBox>(f, "txtRegister").Text = "0x10";
                     App.Named<TextBox>(f, "txtValue").Text = "1234";
-                    ChannelTests.Click(f, "btnWrite");
+                    App.Click(f, "btnWrite");
                     App.Named<TextBox>(f, "txtValue").Text = "";
-                    ChannelTests.Click(f, "btnRead");
+                    App.Click(f, "btnRead");
                     read = App.Named<TextBox>(f, "txtValue").Text;
                     rc = App.Named<Label>(f, "labelResult").Text;
                     App.Named<TextBox>(f, "txtRegister").Text = "zz";
-                    ChannelTests.Click(f, "btnRead");
+                    App.Click(f, "btnRead");
                     f.Close();
                 });
                 Assert.Equal(new[] { "1234", "rc = 0" }, new[] { read, rc });
