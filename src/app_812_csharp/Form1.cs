@@ -225,7 +225,6 @@ namespace app_812_csharp
         {
             int width = this.Width;
             int height = this.Height;
-            Graphics gfx = this.CreateGraphics();
             if (b4Channels)
             {
                 // The cell size leaves room for the borders and for the status strip and tool
@@ -289,7 +288,9 @@ namespace app_812_csharp
                 }
                 // labelScaling is centred in the empty third cell of the bottom row when it fits.
                 // Otherwise it starts 10 pixels right of panel8.
-                SizeF s = gfx.MeasureString(labelScaling.Text, labelScaling.Font);
+                SizeF s;
+                using (Graphics gfx = this.CreateGraphics())
+                    s = gfx.MeasureString(labelScaling.Text, labelScaling.Font);
                 labelScaling.Top = panel8.Top + (panel8.Height / 2);
                 if (s.Width < width)
                     labelScaling.Left = panel8.Right + (width - (int)s.Width) / 2;
@@ -368,9 +369,12 @@ namespace app_812_csharp
                         {
                             int n = (b4Channels) ? 4 : 8;
                             bZoomMode = false;
+                            toolStripButton8Channels.Enabled = true;
+                            toolStripButton4Channels.Enabled = true;
                             Form1_Resize(null, null);
                             for (int i = 0; i < n; i++)
                                 panels[i].Show();
+                            labelNative.Hide();
                         }
                         change_state(type_preview, idx, false);
                     }
@@ -465,7 +469,9 @@ namespace app_812_csharp
                 Mid812Api.CloseBoard(n);
             }
             // Saves the in-memory settings after the boards are closed. No device query is needed.
-            saveDefaultSettings();
+            // With no board, chan holds only the constructor defaults and the saved file is kept.
+            if (numboards > 0)
+                saveDefaultSettings();
         }
        
 
@@ -1048,6 +1054,8 @@ namespace app_812_csharp
             {
                 if (i != devid)
                 {
+                    // The board checked until now is the one whose channels bOn and bOnAudio describe.
+                    bool bShown = deviceMenu[i].Checked;
                     deviceMenu[i].Checked = false;
                     for (j = 0; j < 8; j++)
                     {
@@ -1055,6 +1063,13 @@ namespace app_812_csharp
                         Mid812Api.StopAudio(i, j);
                         Mid812Api.StopStream(i, j);
                         Mid812Api.SetPreviewWindow(IntPtr.Zero, i, j);
+                        if (bShown)
+                        {
+                            change_state(m_type[j], j, false);
+                            bOnAudio[j] = false;
+                            picBox[j].Visible = false;
+                            viewData[j].Hide();
+                        }
                     }
                 }
             }
@@ -1069,8 +1084,10 @@ namespace app_812_csharp
             {
 
                 vidSys = Mid812Api.MID812_VIDSYS.MID812_VIDSYS_NTSC;
+                p.Paint -= new PaintEventHandler(panelControl_Paint);
                 p.Paint += new PaintEventHandler(panelControl_Paint);
                 p.Tag = k;
+                p.Click -= new EventHandler(panel_Click);
                 p.Click += new EventHandler(panel_Click);
                 p.BackColor = Color.DarkGray;
                 // Panel k renders channel k of this board; panels[k].Tag must stay equal to k for
@@ -1318,7 +1335,7 @@ namespace app_812_csharp
                     // This call updated VMR(s) for non-preview types.  For 
                     // in-place frame application such as preview, let's remove
                     // updating VMR namely, the status line.                   
-                    Mid812Api.Repaint(IntPtr.Zero, 0, strmidx);
+                    Mid812Api.Repaint(IntPtr.Zero, devid, strmidx);
                 }
             }
         }
@@ -1534,7 +1551,11 @@ namespace app_812_csharp
             s.Text = "Global Channel Settings";
             s.devid = devid;
             for (i = 0; i < 8; i++)
+            {
                 Mid812Api.StopStream(devid, i);
+                change_state(m_type[i], i, false);
+                viewData[i].Hide();
+            }
             s.TimerOff();
             s.chkAllChannels.Checked = true;
             s.ShowDialog();                       

@@ -183,6 +183,7 @@ namespace app_812_csharp.Tests
             using (App app = new App(2))
             {
                 app.Click("device2ToolStripMenuItem");
+                app.Click(0, "previewStart");
                 app.Click("channelSettingsToolStripMenuItem", f =>
                 {
                     Assert.True(App.Named<CheckBox>(f, "chkAllChannels").Checked);
@@ -195,6 +196,9 @@ namespace app_812_csharp.Tests
                     Assert.Equal(0, App.Level(Mid812Api.MID812_LEVELS.MID812_LEVEL_HUE, 0, ch));
                     Assert.Equal(20, app.Form.chan[ch].hue);
                 }
+                // The dialog stopped the channel, and its menu says so.
+                Assert.False(App.Streaming(1, 0));
+                Assert.False(app.Menu(0, "previewStart").Checked);
             }
         }
     }

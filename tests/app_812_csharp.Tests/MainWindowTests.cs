@@ -29,13 +29,16 @@ namespace app_812_csharp.Tests
         }
 
         [Fact]
-        public void Start_WithNoBoard_SaysSoAndCloses()
+        public void Start_WithNoBoard_SaysSoAndCloses_KeepsTheSavedDefaults()
         {
-            using (App app = new App(0))
+            Directory.CreateDirectory(Path.GetDirectoryName(App.DefaultsFile));
+            File.WriteAllText(App.DefaultsFile, "saved before");
+            using (App app = new App(0, true))
             {
                 Assert.Equal(new[] { "Sorry, no 812 device detected" }, app.Said);
                 Assert.False(app.Form.Visible);
             }
+            Assert.Equal("saved before", File.ReadAllText(App.DefaultsFile));
         }
 
         [Fact]
@@ -104,9 +107,18 @@ namespace app_812_csharp.Tests
             using (App app = new App(2))
             {
                 app.Click(0, "previewStart");
+                app.Click(1, "audioStart");
                 app.Click("device2ToolStripMenuItem");
                 Assert.Equal(1, app.Get<int>("devid"));
                 Assert.False(App.Streaming(0, 0));
+                Assert.False(app.Menu(0, "previewStart").Checked);
+                Assert.False(app.Menu(1, "audioStart").Checked);
+                Assert.False(app.Get<PictureBox[]>("picBox")[1].Visible);
+                // Choosing the board on screen again leaves its running channels marked so.
+                app.Click(0, "previewStart");
+                app.Click("device2ToolStripMenuItem");
+                Assert.True(App.Streaming(1, 0));
+                Assert.True(app.Menu(0, "previewStart").Checked);
                 Assert.True(((ToolStripMenuItem)app.Item("device2ToolStripMenuItem")).Checked);
                 Assert.False(((ToolStripMenuItem)app.Item("device1ToolStripMenuItem")).Checked);
                 Assert.True(app.Item("device2ToolStripMenuItem").Available);
