@@ -27,6 +27,9 @@ namespace app_812_csharp.Tests
         {
             // Keeps the defaults file of the tests away from the user's own.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "config"));
+            // Mono's file dialog opens on the desktop when the folder it used last is gone, and
+            // then takes no file name while the desktop folder does not exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
         public static string DefaultsFile
