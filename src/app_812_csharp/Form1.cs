@@ -322,7 +322,7 @@ namespace app_812_csharp
 
                 result = Mid812Api.StartPreview(devid, idx);                
                 // DirectShow could not connect the renderer
-                if (result == unchecked((int)0x80040217))
+                if (result == Mid812Api.MID812_ERR_DSHOW_CONNECT)
                 {
                     // The retry uses the other renderer. bVMR9 keeps the renderer that failed.
                     bool bVMR9 = chan[idx].bVMR9;
@@ -650,7 +650,7 @@ namespace app_812_csharp
             if (save.ShowDialog() != DialogResult.OK)
                 return;
 
-            Mid812Api.SnapshotToFile(save.FileName, (chan[idx].bSnapJpeg) ? 1 : 2, chan[idx].jpeg_q, devid, idx);
+            Mid812Api.SnapshotToFile(save.FileName, (chan[idx].bSnapJpeg) ? Mid812Api.MID812_FILE_JPEG : Mid812Api.MID812_FILE_BMP, chan[idx].jpeg_q, devid, idx);
 
         }
 
@@ -1100,7 +1100,7 @@ namespace app_812_csharp
                 // A nonzero fixed standard forces every channel to that video system. The system
                 // is then read back, so chan[k].bPAL always reflects what the device reports.
                 Mid812Api.GetFixedStandard(ref fstandard, devid);
-                if (fstandard != 0)
+                if (fstandard != Mid812Api.MID812_FIXEDSTANDARD_NONE)
                 {
                     if (fstandard == Mid812Api.MID812_FIXEDSTANDARD_NTSC)
                     {
@@ -1138,12 +1138,12 @@ namespace app_812_csharp
 
                 // Set to defaults if it does not appear that the 
                 // device responded with the settings
-                if ((chan[k].contrast == 0) || (chan[k].contrast == 255))
+                if ((chan[k].contrast == Mid812Api.MID812_CONTRAST_MIN) || (chan[k].contrast == Mid812Api.MID812_CONTRAST_MAX))
                 {
-                    chan[k].contrast = 100;
-                    chan[k].saturation = 128;
-                    chan[k].brightness = 0;
-                    chan[k].hue = 0;
+                    chan[k].contrast = Mid812Api.MID812_CONTRAST_DEF;
+                    chan[k].saturation = Mid812Api.MID812_SATURATION_DEF;
+                    chan[k].brightness = Mid812Api.MID812_BRIGHTNESS_DEF;
+                    chan[k].hue = Mid812Api.MID812_HUE_DEF;
                     Mid812Api.SetLevel(Mid812Api.MID812_LEVELS.MID812_LEVEL_BRIGHTNESS, chan[k].brightness, devid, k);
                     Mid812Api.SetLevel(Mid812Api.MID812_LEVELS.MID812_LEVEL_HUE, chan[k].hue, devid, k);
                     Mid812Api.SetLevel(Mid812Api.MID812_LEVELS.MID812_LEVEL_CONTRAST, chan[k].contrast, devid, k);
@@ -1415,13 +1415,13 @@ namespace app_812_csharp
         public  void LoadSettings(channel_settings chn, int devidx, int strmidx)
         {
             if ((chn.brightness == -1) ||
-                ((chn.contrast == 255) || (chn.contrast == 0)) ||
-                (chn.brightness == -128))
+                ((chn.contrast == Mid812Api.MID812_CONTRAST_MAX) || (chn.contrast == Mid812Api.MID812_CONTRAST_MIN)) ||
+                (chn.brightness == Mid812Api.MID812_BRIGHTNESS_MIN))
             {
-                chn.contrast = 100;
-                chn.saturation = 128;
-                chn.brightness = 0;
-                chn.hue = 0;
+                chn.contrast = Mid812Api.MID812_CONTRAST_DEF;
+                chn.saturation = Mid812Api.MID812_SATURATION_DEF;
+                chn.brightness = Mid812Api.MID812_BRIGHTNESS_DEF;
+                chn.hue = Mid812Api.MID812_HUE_DEF;
             }
             // The video system is applied before the size. The settings dialog allows CIF only
             // under PAL and SIF only under NTSC.

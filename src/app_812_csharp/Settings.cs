@@ -46,9 +46,9 @@ namespace app_812_csharp
             radioSIF.Checked = (c.vsize == (int)Mid812Api.MID812_RES.MID812_RES_SIF);
             radioCIF.Checked = (c.vsize == (int)Mid812Api.MID812_RES.MID812_RES_CIF);
             radioVga.Checked = (c.vsize == (int)Mid812Api.MID812_RES.MID812_RES_VGA);
-            radioBtnYUY2.Checked = (c.colorspace == 0);
-            radioBtnUYVY.Checked = (c.colorspace == 1);
-            radioBtnRGB565.Checked = (c.colorspace == 2);
+            radioBtnYUY2.Checked = (c.colorspace == (int)Mid812Api.MID812_COLORSPACE.MID812_COLORSPACE_YUY2);
+            radioBtnUYVY.Checked = (c.colorspace == (int)Mid812Api.MID812_COLORSPACE.MID812_COLORSPACE_UYVY);
+            radioBtnRGB565.Checked = (c.colorspace == (int)Mid812Api.MID812_COLORSPACE.MID812_COLORSPACE_RGB565);
             radioSnapJpg.Checked = c.bSnapJpeg;
             radioSnapBmp.Checked = !c.bSnapJpeg;
             radVMR9.Checked = c.bVMR9;
@@ -160,11 +160,11 @@ namespace app_812_csharp
                 else if (radioVga.Checked)
                     chan[i].vsize = (int)Mid812Api.MID812_RES.MID812_RES_VGA;
                 if (radioBtnYUY2.Checked)
-                    chan[i].colorspace = 0;
+                    chan[i].colorspace = (int)Mid812Api.MID812_COLORSPACE.MID812_COLORSPACE_YUY2;
                 else if (radioBtnUYVY.Checked)
-                    chan[i].colorspace = 1;
+                    chan[i].colorspace = (int)Mid812Api.MID812_COLORSPACE.MID812_COLORSPACE_UYVY;
                 else if (radioBtnRGB565.Checked)
-                    chan[i].colorspace = 2;
+                    chan[i].colorspace = (int)Mid812Api.MID812_COLORSPACE.MID812_COLORSPACE_RGB565;
                 if (radDecomp.Checked)
                     chan[i].iDecomp = 1;
                 else if (radDeInter.Checked)
