@@ -257,12 +257,12 @@ class Mid812Api
     [DllImport("mid812.dll", CharSet = CharSet.Unicode, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     static extern int S812_SnapshotToFileW(
         [MarshalAs(UnmanagedType.LPWStr)] string filename,
-        int filetye, int qual, int devid, int strmidx);
+        int filetype, int qual, int devid, int strmidx);
 
     [DllImport("mid812.dll", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     static extern int S812_SnapshotToFile(
         [MarshalAs(UnmanagedType.LPStr)] string filename,
-        int filetye, int qual, int devid, int strmidx);
+        int filetype, int qual, int devid, int strmidx);
 
     [DllImport("mid812.dll", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     static extern int S812_StartRecord(

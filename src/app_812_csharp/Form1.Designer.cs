@@ -74,7 +74,7 @@ namespace app_812_csharp
             this.toolStripButton8Channels = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.exportDebugBoard1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportDebugFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip1.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
@@ -204,7 +204,7 @@ namespace app_812_csharp
             this.exitToolStripMenuItem,
             this.saveSettingsToolStripMenuItem,
             this.loadSettingsToolStripMenuItem,
-            this.exportDebugBoard1ToolStripMenuItem});
+            this.exportDebugFileToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
             this.fileToolStripMenuItem.Text = "&File";
@@ -562,12 +562,12 @@ namespace app_812_csharp
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(244, 17);
             this.toolStripStatusLabel1.Text = "Double-click channel to view without scaling";
             // 
-            // exportDebugBoard1ToolStripMenuItem
+            // exportDebugFileToolStripMenuItem
             // 
-            this.exportDebugBoard1ToolStripMenuItem.Name = "exportDebugBoard1ToolStripMenuItem";
-            this.exportDebugBoard1ToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
-            this.exportDebugBoard1ToolStripMenuItem.Text = "Export Debug File";
-            this.exportDebugBoard1ToolStripMenuItem.Click += new System.EventHandler(this.exportDebugBoard1ToolStripMenuItem_Click);
+            this.exportDebugFileToolStripMenuItem.Name = "exportDebugFileToolStripMenuItem";
+            this.exportDebugFileToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
+            this.exportDebugFileToolStripMenuItem.Text = "Export Debug File";
+            this.exportDebugFileToolStripMenuItem.Click += new System.EventHandler(this.exportDebugFileToolStripMenuItem_Click);
             // 
             // Form1
             // 
@@ -665,6 +665,6 @@ namespace app_812_csharp
         private System.Windows.Forms.ToolStripMenuItem saveSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem channelSettingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem exportDebugBoard1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportDebugFileToolStripMenuItem;
     }
 }

@@ -1581,11 +1581,11 @@ namespace app_812_csharp
         /// bracketed number is the API return code of that query. Stored settings ("set") are
         /// listed beside device readback ("query") for comparison. The folder is opened afterwards.
         /// </summary>
-        private void exportDebugBoard1ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exportDebugFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string path;
             int i, result;
-            int sdk_ver = 0;
+            int fixed_standard = 0;
             int driver_ver_major = 0;
             int driver_ver_minor = 0;
             int driver_ver_custom = 0;
@@ -1595,10 +1595,10 @@ namespace app_812_csharp
             /* Write out the debug information */
             StreamWriter file = new StreamWriter(path);
             
-            // Write out version of SDK
+            // Write out the board's fixed standard
             file.WriteLine("S812 Debug File.  Board " + devid.ToString() + " active");
-            result = Mid812Api.GetFixedStandard(ref sdk_ver, devid);
-            file.WriteLine("Fixed Standard[{0}]: {1}", result, sdk_ver);
+            result = Mid812Api.GetFixedStandard(ref fixed_standard, devid);
+            file.WriteLine("Fixed Standard[{0}]: {1}", result, fixed_standard);
             
             // Write out Driver's version.  Channel is not meaningful
             result = Mid812Api.GetDriverVersion(ref driver_ver_major, ref driver_ver_minor, ref driver_ver_custom, ref driver_ver_obj, devid, 0);

@@ -177,7 +177,7 @@ namespace app_812_csharp.Tests
                 string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "s812_debug1.txt");
                 File.Delete(path);
                 app.Click("device2ToolStripMenuItem");
-                Record.Exception(() => app.Click("exportDebugBoard1ToolStripMenuItem"));
+                Record.Exception(() => app.Click("exportDebugFileToolStripMenuItem"));
                 string[] lines = File.ReadAllLines(path);
                 File.Delete(path);
                 Assert.Equal("S812 Debug File.  Board 1 active", lines[0]);
