@@ -389,7 +389,7 @@ namespace app_812_csharp
         /// </summary>
         private void startToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int i, result, idx;
+            int result, idx;
             string s;
             int n = 0;
             bool bFullSize = false;
@@ -425,7 +425,6 @@ namespace app_812_csharp
         /// </summary>
         private void stopToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            int i;
             int n = 0;
             bool bFullSize = false;
             int idx;
@@ -1030,7 +1029,7 @@ namespace app_812_csharp
                 deviceMenu[i].Checked = false;
                 Mid812Api.OpenBoard(i);
             }
-            deviceMenu[devid].Checked = true; ;
+            deviceMenu[devid].Checked = true;
             ChangeBoard(devid);
             loadDefaultSettings();
             Form1_Resize(null, null);
@@ -1161,7 +1160,7 @@ namespace app_812_csharp
                     if (idecomp == 0)
                         idecomp = 2;
                     chan[k].iDecomp = idecomp;
-                    chan[k].bVMR9 = (renderer == Mid812Api.MID812_DSHOW.MID812_VMR9) ? true : false;
+                    chan[k].bVMR9 = renderer == Mid812Api.MID812_DSHOW.MID812_VMR9;
                 }
 
                 // Reset form setting for this device
@@ -1447,7 +1446,6 @@ namespace app_812_csharp
         {
             OpenFileDialog OpenFileDialog1 = new OpenFileDialog();
             DialogResult result;
-            channel_settings[] saveChan;
             int i;
             IFormatter formatter = new BinaryFormatter();
             // Same binder as the default-settings load, so only this application's types are read
@@ -1463,14 +1461,13 @@ namespace app_812_csharp
                                                 FileShare.None);
                 try
                 {
-                    saveChan = (channel_settings[])formatter.Deserialize(stream);
-                    chan = saveChan; 
+                    chan = (channel_settings[])formatter.Deserialize(stream);
                     for(i = 0;i < 8; i++)
                     {
                         LoadSettings(chan[i], devid, i);
                     }
                 }
-                catch (Exception err)
+                catch (Exception)
                 {
                     MessageBox.Show("Invalid saved file.");
                 }
@@ -1495,20 +1492,19 @@ namespace app_812_csharp
             {
                 stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.None);
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 return;
             }
             try
             {
-                channel_settings[] saveChan = (channel_settings[])formatter.Deserialize(stream);
-                chan = saveChan;
+                chan = (channel_settings[])formatter.Deserialize(stream);
                 for (i = 0; i < 8; i++)
                 {
                     LoadSettings(chan[i], devid, i);
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 MessageBox.Show("Invalid saved file.");
             }
