@@ -2,7 +2,7 @@
  * Stand-in for the 812 board's driver, mid812.dll, built as libmid812.so.
  * There is no real board, renderer or sound device here: boards and channels
  * are plain state, frames are a moving test pattern, and snapshots, recordings
- * and callbacks are produced from that pattern, so that the program's jobs can
+ * and callbacks are produced from that pattern, so that the program can
  * run.  Entry points follow the declarations in src/Mid812Api.cs.
  */
 #include <stdio.h>

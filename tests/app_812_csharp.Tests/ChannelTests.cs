@@ -8,7 +8,7 @@ using Xunit;
 namespace app_812_csharp.Tests
 {
     /// <summary>
-    /// Jobs of a channel's context menu.
+    /// What the context menu of a channel does.
     /// </summary>
     public class ChannelTests
     {

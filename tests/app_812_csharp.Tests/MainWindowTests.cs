@@ -8,7 +8,7 @@ using Xunit;
 namespace app_812_csharp.Tests
 {
     /// <summary>
-    /// Jobs of the main window: start, layout, boards, settings files and exit.
+    /// The main window: start, layout, boards, settings files and exit.
     /// </summary>
     public class MainWindowTests
     {
@@ -167,7 +167,7 @@ namespace app_812_csharp.Tests
         }
 
         /// <summary>
-        /// Opening the folder afterwards throws under Mono: the debug file is the job's result.
+        /// Opening the folder afterwards throws under Mono: the debug file is what it leaves.
         /// </summary>
         [Fact]
         public void ExportDebugFile_WritesTheBoardsReport()
