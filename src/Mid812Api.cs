@@ -180,7 +180,7 @@ class Mid812Api
                     INT brdId,          // current board id
                     INT chanId);        // logical strmidx
      */
-    public delegate int DataCallback(IntPtr merged, int size, int board, int strmidx);
+    public delegate int DataCallback(IntPtr pFrame, int size, int board, int strmidx);
 
     /// <summary>
     /// These handles keep the callback delegates reachable; without them the collector could free a
