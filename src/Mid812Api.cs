@@ -12,11 +12,11 @@ class Mid812Api
      ***************************************************************************/
 
     /* Setting Min-Max ranges */
-    public const int MID812_CONTRAST_MIN = 0;
     /// <summary>
     /// Range and default constants are not enforced by SetLevel; callers must clamp values
     /// themselves before passing them on.
     /// </summary>
+    public const int MID812_CONTRAST_MIN = 0;
     public const int MID812_CONTRAST_MAX = 255;
     public const int MID812_CONTRAST_DEF = 100;
     public const int MID812_BRIGHTNESS_MIN = -128;
