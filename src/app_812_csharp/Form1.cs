@@ -518,7 +518,6 @@ namespace app_812_csharp
             bool bMirror = false, bFlip = false;
             int value;
             Settings s = new Settings(chan);            
-            DialogResult result;
             Mid812Api.MID812_RES vSize;
             Mid812Api.MID812_COLORSPACE colorspace;
             Mid812Api.MID812_VIDSYS vidSys = Mid812Api.MID812_VIDSYS.MID812_VIDSYS_NTSC;
@@ -625,7 +624,7 @@ namespace app_812_csharp
             s.chkHorizontal.Checked = bMirror;
             s.chkVertical.Checked = bFlip;
             s.Text = "Settings Channel " + idx.ToString() + " [0-indiced]";
-            result = s.ShowDialog();
+            s.ShowDialog();
             // chan is replaced by the dialog's settings whichever button closed it.
             chan = s.GetSettings();
             s.Close();
